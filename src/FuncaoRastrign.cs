@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+
+namespace ProgrEvolucionaria
+{
+    public class FuncaoRastrign : FuncaoTeste
+    {
+        public FuncaoRastrign(double desvpad) : base(desvpad)
+        {
+            VlrXmin = -5.12;
+            VlrXmax = 5.12;
+            DimensaoRecom = 30;
+            GeracoesRecom = 5000;
+            AlfaParam = 1.01;
+        }
+
+        public override double Resultado(List<double> valores)
+        {
+            double res = 0;
+            double tempdb;
+
+            foreach (double i in valores)
+            {
+                tempdb = i;
+                // Each term is 0 at x = 0 and at least 0 everywhere, so the minimum is 0 at the
+                // origin.
+                res += Math.Pow(tempdb, 2) - 10 * Math.Cos(2 * Math.PI * tempdb) + 10;
+            }
+
+            return res;
+        }
+    }
+}

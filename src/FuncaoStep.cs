@@ -1,0 +1,51 @@
+using System;
+using System.Collections.Generic;
+
+namespace ProgrEvolucionaria
+{
+    public class FuncaoStep : FuncaoTeste
+    {
+        /// <summary>
+        /// Testa funções objetivas do tipo Step.
+        /// </summary>
+        public FuncaoStep(double desvpad) : base(desvpad)
+        {
+            VlrXmin = -100.0;
+            VlrXmax = 100.0;
+            DimensaoRecom = 30;
+            GeracoesRecom = 1500;
+            AlfaParam = 1.01;
+        }
+
+        /// <summary>
+        /// Função Step, indicada para testes unimodais, continuos e escaláveis.
+        /// </summary>
+        /// <param name="valores">Valores dos indivíduos para determinada fitness e ordem.</param>
+        /// <returns>Valor do resultado.</returns>
+        public override double Resultado(List<double> valores)
+        {
+            // A sum of squares, so the result is never negative.
+            double res = 0;
+            // tempdb keeps its value from one coordinate to the next, so the branch test also
+            // depends on earlier coordinates.
+            double tempdb = 0; //segue o 2º valoração para ser usado no if seguinte.
+
+            foreach (double i in valores)
+            {
+                double val = i;
+
+                if (val < -0.5)
+                    tempdb = -1;
+                else
+                    if (tempdb > 0.5)
+                    tempdb = 1;
+                else
+                    tempdb = val;
+
+                res += Math.Pow(tempdb, 2);
+            }
+
+            return res;
+        }
+    }
+}
