@@ -31,6 +31,9 @@ namespace ProgrEvolucionaria
 
             // After sorting, Individuos[0] holds the lowest fitness of the final population.
             p.Individuos.Sort((i1, i2) => i1.Fitness.CompareTo(i2.Fitness));
+            Console.WriteLine();
+            Console.WriteLine("Melhor fitness inicial: " + melhorFitness);
+            Console.WriteLine("Melhor fitness final: " + p.Individuos[0].Fitness);
         }
     }
 }
