@@ -6,8 +6,8 @@ namespace ProgrEvolucionaria
     {
         public FuncaoShekelFoxholes(double desvpad) : base(desvpad)
         {
-            VlrXmin = -65536.0;
-            VlrXmax = 65536.0;
+            VlrXmin = -65.536;
+            VlrXmax = 65.536;
             DimensaoRecom = 2;
             GeracoesRecom = 100;
             AlfaParam = 1.01;

@@ -26,9 +26,7 @@ namespace ProgrEvolucionaria
         {
             // A sum of squares, so the result is never negative.
             double res = 0;
-            // tempdb keeps its value from one coordinate to the next, so the branch test also
-            // depends on earlier coordinates.
-            double tempdb = 0; //segue o 2º valoração para ser usado no if seguinte.
+            double tempdb = 0;
 
             foreach (double i in valores)
             {
@@ -37,7 +35,7 @@ namespace ProgrEvolucionaria
                 if (val < -0.5)
                     tempdb = -1;
                 else
-                    if (tempdb > 0.5)
+                    if (val > 0.5)
                     tempdb = 1;
                 else
                     tempdb = val;
