@@ -211,9 +211,9 @@ namespace ProgrEvolucionaria
             for (int i = 1; i <= dimensao; i++)
             {
                 // The upper bound of Random.Next is exclusive, so the + 1 lets max * 100 itself be
-                // drawn.
+                // drawn; the random fraction fills in the decimals below one hundredth.
                 tempdb = (aleatorio.Next(Convert.ToInt32(min * 100),
-                    Convert.ToInt32(max * 100 + 1)) / 100) + aleatorio.NextDouble();
+                    Convert.ToInt32(max * 100 + 1)) / 100.0) + aleatorio.NextDouble() / 100;
 
                 if (tempdb > max)
                     tempdb = max;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 
@@ -33,6 +34,16 @@ namespace ProgrEvolucionaria.Tests
             Assert.Equal(p.Tamanho, p.Individuos.Count);
             Assert.Contains(melhor, p.Individuos);
             Assert.All(p.Individuos, i => Assert.Equal(0, i.Winning));
+        }
+
+        [Fact]
+        public void ValoresIniciaisCobremOIntervalo()
+        {
+            List<double> valores = new Populacao(100, 1, 10, 30, new MutacaoGaussiana(), -5.12, 5.12,
+                new FuncaoRastrign(1)).Individuos.SelectMany(i => i.Valores).ToList();
+
+            Assert.True(valores.Min() < -5);
+            Assert.True(valores.Count(v => v == 5.12) < valores.Count / 100);
         }
 
         [Fact]
