@@ -19,15 +19,13 @@ namespace ProgrEvolucionaria
         {
             double soma1;
             double soma2;
-            double tempdb;
 
             soma1 = 0;
             soma2 = 0;
-            foreach (double i in valores)
+            foreach (double x in valores)
             {
-                tempdb = i;
-                soma1 += (tempdb * tempdb);
-                soma2 += Math.Cos(2 * Math.PI * tempdb);
+                soma1 += (x * x);
+                soma2 += Math.Cos(2 * Math.PI * x);
             }
 
             // All zeros gives -20 - e + 20 + e = 0. An empty list divides by zero.

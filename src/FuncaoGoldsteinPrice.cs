@@ -24,10 +24,8 @@ namespace ProgrEvolucionaria
             double y = valores[1];
 
             //Resultado
-            double temp = (1 + (x + y + 1) * (x + y + 1) * ((19 - 14 * x) + 3 * x * x - 14 * y + 6 * x * y + 3 * y * y))
+            return (1 + (x + y + 1) * (x + y + 1) * ((19 - 14 * x) + 3 * x * x - 14 * y + 6 * x * y + 3 * y * y))
                 * (30 + (2 * x - 3 * y) * (2 * x - 3 * y) * ((18 - 32 * x) + 12 * x * x + 48 * y - 36 * x * y + 27 * y * y));
-
-            return temp;
         }
     }
 }

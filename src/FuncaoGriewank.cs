@@ -23,17 +23,15 @@ namespace ProgrEvolucionaria
             double soma;
             double mult;
             int n;
-            double tempdb;
 
             n = 0;
             soma = 0;
             mult = 1;
-            foreach (double i in valores)
+            foreach (double x in valores)
             {
-                tempdb = i;
                 n++;
-                soma += tempdb * tempdb;
-                mult *= Math.Cos(tempdb / (Math.Sqrt(n)));
+                soma += x * x;
+                mult *= Math.Cos(x / (Math.Sqrt(n)));
             }
 
             // For example, a single coordinate of 0 gives 0/4000 - cos(0) + 1 = 0.

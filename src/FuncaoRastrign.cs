@@ -17,14 +17,12 @@ namespace ProgrEvolucionaria
         public override double Resultado(List<double> valores)
         {
             double res = 0;
-            double tempdb;
 
-            foreach (double i in valores)
+            foreach (double x in valores)
             {
-                tempdb = i;
                 // Each term is 0 at x = 0 and at least 0 everywhere, so the minimum is 0 at the
                 // origin.
-                res += Math.Pow(tempdb, 2) - 10 * Math.Cos(2 * Math.PI * tempdb) + 10;
+                res += Math.Pow(x, 2) - 10 * Math.Cos(2 * Math.PI * x) + 10;
             }
 
             return res;

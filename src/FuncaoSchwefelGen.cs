@@ -20,12 +20,10 @@ namespace ProgrEvolucionaria
         public override double Resultado(List<double> valores)
         {
             double res = 0;
-            double tempdb;
 
-            foreach (double i in valores)
+            foreach (double x in valores)
             {
-                tempdb = i;
-                res += tempdb * Math.Sin(Math.Sqrt(Math.Abs(tempdb)));
+                res += x * Math.Sin(Math.Sqrt(Math.Abs(x)));
             }
 
             return res;

@@ -22,13 +22,11 @@ namespace ProgrEvolucionaria
         {
             double soma = 0;
             double prod = 1;
-            double tempdb;
 
-            foreach (double i in valores)
+            foreach (double x in valores)
             {
-                tempdb = i;
-                soma += Math.Abs(tempdb);
-                prod *= Math.Abs(tempdb);
+                soma += Math.Abs(x);
+                prod *= Math.Abs(x);
             }
 
             return soma + prod;

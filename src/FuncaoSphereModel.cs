@@ -19,12 +19,10 @@ namespace ProgrEvolucionaria
         public override double Resultado(List<double> valores)
         {
             double res = 0;
-            double tempdb;
 
-            foreach (double i in valores)
+            foreach (double x in valores)
             {
-                tempdb = i;
-                res += tempdb * tempdb;
+                res += x * x;
             }
 
             return res;

@@ -28,17 +28,15 @@ namespace ProgrEvolucionaria
             double res = 0;
             double tempdb = 0;
 
-            foreach (double i in valores)
+            foreach (double x in valores)
             {
-                double val = i;
-
-                if (val < -0.5)
+                if (x < -0.5)
                     tempdb = -1;
                 else
-                    if (val > 0.5)
+                    if (x > 0.5)
                     tempdb = 1;
                 else
-                    tempdb = val;
+                    tempdb = x;
 
                 res += Math.Pow(tempdb, 2);
             }
