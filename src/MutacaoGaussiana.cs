@@ -18,17 +18,17 @@ namespace ProgrEvolucionaria
 
             bool dentrolimites = true;
 
-            List<double> zero = new List<double>();
+            List<double> valores = new List<double>();
 
             for (int j = 1; j <= i.Valores.Count; j++)
-                zero.Add(0);
+                valores.Add(0);
 
-            List<double> zero2 = new List<double>();
+            List<double> desvpads = new List<double>();
 
             for (int j = 1; j <= i.Valores.Count; j++)
-                zero2.Add(0);
+                desvpads.Add(0);
 
-            Individuo novo = new Individuo(ger, zero, zero2);
+            Individuo novo = new Individuo(ger, valores, desvpads);
             double rndpgaussiano;
 
             // One normal draw is shared by all coordinates of this individual. Resetting iset
