@@ -96,7 +96,7 @@ namespace ProgrEvolucionaria
             u = Math.Sin(alpha * w) / Math.Pow(Math.Cos(w), 1 / alpha);
             v = Math.Pow(Math.Cos((1 - alpha) * w) / z, (1 - alpha) / alpha);
             
-            return (1.0 * u * v);
+            return u * v;
         }
 
         /// <summary>
